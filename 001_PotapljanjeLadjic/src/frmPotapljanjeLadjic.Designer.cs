@@ -62,6 +62,7 @@ namespace PotapljanjeLadjic {
             this.pnlRacunalnik.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pnlRacunalnik_MouseClick);
             this.pnlRacunalnik.MouseLeave += new System.EventHandler(this.pnlRacunalnik_MouseLeave);
             this.pnlRacunalnik.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pnlRacunalnik_MouseMove);
+            this.pnlRacunalnik.Resize += new System.EventHandler(this.pnlRacunalnik_Resize);
             // 
             // gboIgralec
             // 
