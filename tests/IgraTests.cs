@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using PotapljanjeLadjic;
 using Xunit;
-using IgraPolje = PotapljanjeLadjic.Polje;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -37,19 +36,19 @@ namespace PotapljanjeLadjic.Tests {
             Dogodek(okno, "OnMouseClick", p.X, p.Y);
         }
 
-        static IEnumerable<Point> Celice(IgraPolje[,] mreza, Func<IgraPolje, bool> pogoj) {
+        static IEnumerable<Point> Celice(Polje[,] mreza, Func<Polje, bool> pogoj) {
             for (int x = 0; x < 10; x++)
                 for (int y = 0; y < 10; y++)
                     if (pogoj(mreza[x, y])) yield return new Point(x, y);
         }
 
-        static bool Podmornica(IgraPolje p) {
+        static bool Podmornica(Polje p) {
             return !p.jeVoda() && p.vrniLadjo().tipLadje() == "podmornico.";
         }
 
         // Računalnikov odgovor na strel ne sme potopiti ničesar: tvoje podmornice potopimo vnaprej.
         static void PotopiPodmornice(frmPotapljanjeLadjic okno) {
-            IgraPolje[,] mreza = Beri<IgraPolje[,]>(okno, "mrezaIgralec");
+            Polje[,] mreza = Beri<Polje[,]>(okno, "mrezaIgralec");
             foreach (Point p in Celice(mreza, Podmornica).ToList()) mreza[p.X, p.Y].odkrijPolje();
         }
 
@@ -61,7 +60,7 @@ namespace PotapljanjeLadjic.Tests {
         public void ZacetekPostaviFlotiBrezDotikovInStevcaNaNic() {
             using (frmPotapljanjeLadjic okno = OdpriOkno()) {
                 foreach (string ime in new[] { "mrezaIgralec", "mrezaRacunalnik" }) {
-                    IgraPolje[,] mreza = Beri<IgraPolje[,]>(okno, ime);
+                    Polje[,] mreza = Beri<Polje[,]>(okno, ime);
                     Dictionary<Ladja, int> dolzine = new Dictionary<Ladja, int>();
                     foreach (Point p in Celice(mreza, c => !c.jeVoda())) {
                         Ladja ladja = mreza[p.X, p.Y].vrniLadjo();
@@ -81,8 +80,8 @@ namespace PotapljanjeLadjic.Tests {
         public void StrelOdkrijePoljeInPotopljenaLadjaSeIzpise() {
             using (frmPotapljanjeLadjic okno = OdpriOkno()) {
                 PotopiPodmornice(okno);
-                IgraPolje[,] rac = Beri<IgraPolje[,]>(okno, "mrezaRacunalnik");
-                IgraPolje[,] igr = Beri<IgraPolje[,]>(okno, "mrezaIgralec");
+                Polje[,] rac = Beri<Polje[,]>(okno, "mrezaRacunalnik");
+                Polje[,] igr = Beri<Polje[,]>(okno, "mrezaIgralec");
                 int odkritoPrej = Celice(igr, c => c.jeOdkrit()).Count();
 
                 Point voda = Celice(rac, c => c.jeVoda()).First();
@@ -108,9 +107,9 @@ namespace PotapljanjeLadjic.Tests {
         public void RacunalnikStreljaObZadetiLadjiDoklerJeNePotopi() {
             using (frmPotapljanjeLadjic okno = OdpriOkno()) {
                 PotopiPodmornice(okno);
-                IgraPolje[,] igr = Beri<IgraPolje[,]>(okno, "mrezaIgralec");
+                Polje[,] igr = Beri<Polje[,]>(okno, "mrezaIgralec");
                 List<Point> zadetki = new List<Point>();
-                foreach (Point voda in Celice(Beri<IgraPolje[,]>(okno, "mrezaRacunalnik"), c => c.jeVoda()).ToList()) {
+                foreach (Point voda in Celice(Beri<Polje[,]>(okno, "mrezaRacunalnik"), c => c.jeVoda()).ToList()) {
                     HashSet<Point> prej = new HashSet<Point>(Celice(igr, c => c.jeOdkrit()));
                     Klik(okno, voda);
                     Point strel = Celice(igr, c => c.jeOdkrit()).Single(p => !prej.Contains(p));
@@ -138,13 +137,13 @@ namespace PotapljanjeLadjic.Tests {
                     if (f != okno) { naslov = f.Text; f.DialogResult = odgovor; casovnik.Stop(); }
             };
             casovnik.Start();
-            Klik(okno, Celice(Beri<IgraPolje[,]>(okno, "mrezaRacunalnik"), Podmornica).First());
+            Klik(okno, Celice(Beri<Polje[,]>(okno, "mrezaRacunalnik"), Podmornica).First());
             casovnik.Dispose();
             Assert.Equal("Konec igre!", naslov);
             bool zaprto = okno.IsDisposed || !okno.Visible;
             if (!zaprto) {
                 Assert.Equal("Število ladij, ki si jih že potopil: 0", Besedilo(okno, "lblStRac"));
-                Assert.Empty(Celice(Beri<IgraPolje[,]>(okno, "mrezaRacunalnik"), c => c.jeOdkrit()));
+                Assert.Empty(Celice(Beri<Polje[,]>(okno, "mrezaRacunalnik"), c => c.jeOdkrit()));
                 okno.Dispose();
             }
             return zaprto;
@@ -159,13 +158,13 @@ namespace PotapljanjeLadjic.Tests {
         [Fact]
         public void NovaIgraPonastaviMrezeStevceInStatus() {
             using (frmPotapljanjeLadjic okno = OdpriOkno()) {
-                IgraPolje[,] stara = Beri<IgraPolje[,]>(okno, "mrezaRacunalnik");
+                Polje[,] stara = Beri<Polje[,]>(okno, "mrezaRacunalnik");
                 Klik(okno, Celice(stara, Podmornica).First());
                 Beri<Button>(okno, "btnNovaIgra").PerformClick();
-                IgraPolje[,] nova = Beri<IgraPolje[,]>(okno, "mrezaRacunalnik");
+                Polje[,] nova = Beri<Polje[,]>(okno, "mrezaRacunalnik");
                 Assert.NotSame(stara, nova);
                 Assert.Empty(Celice(nova, c => c.jeOdkrit()));
-                Assert.Empty(Celice(Beri<IgraPolje[,]>(okno, "mrezaIgralec"), c => c.jeOdkrit()));
+                Assert.Empty(Celice(Beri<Polje[,]>(okno, "mrezaIgralec"), c => c.jeOdkrit()));
                 Assert.Equal(18, Celice(nova, c => !c.jeVoda()).Count());
                 Assert.Equal("Število ladij, ki si jih že potopil: 0", Besedilo(okno, "lblStRac"));
                 Assert.Equal("Število ladij, ki jih je potopil računalnik: 0", Besedilo(okno, "lblStIgr"));
