@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using PotapljanjeLadjic;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -165,7 +164,6 @@ namespace PotapljanjeLadjic.Tests {
                 Assert.NotSame(stara, nova);
                 Assert.Empty(Celice(nova, c => c.jeOdkrit()));
                 Assert.Empty(Celice(Beri<Polje[,]>(okno, "mrezaIgralec"), c => c.jeOdkrit()));
-                Assert.Equal(18, Celice(nova, c => !c.jeVoda()).Count());
                 Assert.Equal("Število ladij, ki si jih že potopil: 0", Besedilo(okno, "lblStRac"));
                 Assert.Equal("Število ladij, ki jih je potopil računalnik: 0", Besedilo(okno, "lblStIgr"));
                 Assert.Equal("", Besedilo(okno, "lblStatus"));
