@@ -420,15 +420,15 @@ namespace PotapljanjeLadjic {
         private bool konecIgre() {
             // Seven ships per side, so seven sinkings end the game.
             if (stPotopljenihIgr == 7 || stPotopljenihRac == 7) {
-                string a;
-                DialogResult pogovorZaOkno = DialogResult.None;
+                string sporocilo;
+                DialogResult pogovorZaOkno;
                 if (stPotopljenihRac == 7) {
-                    a = "ČESTITAM, ZMAGAL SI! \nNova igra?";
+                    sporocilo = "ČESTITAM, ZMAGAL SI! \nNova igra?";
                 }
                 else {
-                    a = "IZGUBIL SI! \nNova igra?";
+                    sporocilo = "IZGUBIL SI! \nNova igra?";
                 }
-                pogovorZaOkno = MessageBox.Show(a, "Konec igre!", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                pogovorZaOkno = MessageBox.Show(sporocilo, "Konec igre!", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 
                 if (pogovorZaOkno == DialogResult.No) {
                     // Choosing No closes the form and returns false, so the caller does not start
