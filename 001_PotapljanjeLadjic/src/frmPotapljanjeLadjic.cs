@@ -327,10 +327,10 @@ namespace PotapljanjeLadjic {
             int x=0;
             int y=0;
             int pozicija = 0;
-            int indexZadnjeDva = 0;
+            int indexZadnje = 0;
             bool odkrito = true;
             // The first, untargeted shot uses this separate generator. The targeted shots use gen.
-            System.Random r = new System.Random();
+            Random r = new Random();
 
             // Targets are redrawn until one lands on an uncovered cell inside the grid.
             // Out-of-grid targets keep odkrito true and are retried.
@@ -340,7 +340,7 @@ namespace PotapljanjeLadjic {
                     y = r.Next(0, 10);
                 }
                 else if (zadnjePoteze.Count > 0) { // so pa poteze dane
-                    indexZadnjeDva = zadnjePoteze.Count - 1; // zadnje potezo zapišemo, da lahko pogledamo na kateri lokaciji je
+                    indexZadnje = zadnjePoteze.Count - 1; // zadnje potezo zapišemo, da lahko pogledamo na kateri lokaciji je
                     // After one hit, any of the four directions is tried. 0 is up, 1 is down, 2 is
                     // left and 3 is right.
                     if (zadnjePoteze.Count == 1) {
@@ -367,8 +367,8 @@ namespace PotapljanjeLadjic {
                     else if (pozicija == 1) {
                         // The last element is the bottom or right end of the hits. Extending from
                         // it goes past that end.
-                        x = zadnjePoteze[indexZadnjeDva].X;
-                        y = zadnjePoteze[indexZadnjeDva].Y + 1;
+                        x = zadnjePoteze[indexZadnje].X;
+                        y = zadnjePoteze[indexZadnje].Y + 1;
                     }
                     else if (pozicija == 2) {
                         x = zadnjePoteze[0].X - 1;
@@ -376,8 +376,8 @@ namespace PotapljanjeLadjic {
                     }
                     
                     else if (pozicija == 3) {
-                        x = zadnjePoteze[indexZadnjeDva].X + 1;
-                        y = zadnjePoteze[indexZadnjeDva].Y;
+                        x = zadnjePoteze[indexZadnje].X + 1;
+                        y = zadnjePoteze[indexZadnje].Y;
                     }
                 }
 
@@ -394,8 +394,7 @@ namespace PotapljanjeLadjic {
                 // its neighbours hold no other ship.
                 zadnjePoteze.Clear(); //resetira se zaznane polja za potezo
                 lblStatus.ForeColor = Color.Red;
-                Ladja ladja = mrezaIgralec[x, y].vrniLadjo();
-                lblStatus.Text = "Računalnik ti je potopil " + ladja.tipLadje();
+                lblStatus.Text = "Računalnik ti je potopil " + mrezaIgralec[x, y].vrniLadjo().tipLadje();
                 stPotopljenihIgr++;
                 lblStIgr.Text = "Število ladij, ki jih je potopil računalnik: " + stPotopljenihIgr;
                 if (konecIgre()) {
