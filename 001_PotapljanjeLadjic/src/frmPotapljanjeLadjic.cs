@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -164,7 +163,7 @@ namespace PotapljanjeLadjic {
                         }
 
                         /* Nova Ladja se nastavi svojim poljem */
-                        Ladja ladja = new Ladja(ladjaPolja);
+                        new Ladja(ladjaPolja);
                     }
                 }
                 else {
@@ -193,7 +192,7 @@ namespace PotapljanjeLadjic {
                         }
 
                         /* Nova Ladja se nastavi svojim poljem */
-                        Ladja ladja = new Ladja(ladjaPolja);
+                        new Ladja(ladjaPolja);
 
                     }
                 }
