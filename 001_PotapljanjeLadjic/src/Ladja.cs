@@ -12,7 +12,7 @@ namespace PotapljanjeLadjic {
         int stZadetihPolj; // koliko polj na ladji je že bilo zadetih
 
         /// <summary>
-        /// Ladja: sprejme polja, ki bodo pripadala Ladji in nastavi {zadetePolje = 0}.
+        /// Ladja: sprejme polja, ki bodo pripadala Ladji in nastavi {stZadetihPolj = 0}.
         /// </summary>        
         public Ladja(Polje[] polja) {
             // The length must be 1 to 5, because tipLadje names ships only by length.

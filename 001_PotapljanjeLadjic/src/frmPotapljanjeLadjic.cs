@@ -38,7 +38,7 @@ namespace PotapljanjeLadjic {
         }
 
         /// <summary>
-        /// Ko se pri_naloadanju programa naloži ta metoda.
+        /// Ko se pri nalaganju programa naloži ta metoda.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
