@@ -136,9 +136,9 @@ namespace PotapljanjeLadjic {
 
                     /* Izberi koordinati */
                     y = gen.Next(0, 10); // izžreb koordinate y
-                    // Next(0, 10 - n) is exclusive at the top. For a 5-cell ship, x is 0..4 and
-                    // the ship ends at most at column 8.
-                    x = gen.Next(0, 10 - steviloPolj); // izžreb koordinate x; da se ladja ne izide iz mreže
+                    // Next(0, 11 - n) is exclusive at the top. For a 5-cell ship, x is 0..5 and
+                    // the ship ends at most at column 9.
+                    x = gen.Next(0, 11 - steviloPolj); // izžreb koordinate x; da se ladja ne izide iz mreže
                     
                     /* Pogledamo ali niso ta polja imela že soseda */
                     for (int a = x; a < x + steviloPolj; a++) {
@@ -170,7 +170,7 @@ namespace PotapljanjeLadjic {
                     /* Navpicna ladja */
 
                     /*  izberi koordinati */
-                    y = gen.Next(0, 10 - steviloPolj);
+                    y = gen.Next(0, 11 - steviloPolj);
                     x = gen.Next(0, 10);
                     
                     /* Pogledamo ali niso ta polja imela že soseda */
@@ -254,6 +254,7 @@ namespace PotapljanjeLadjic {
                         barva = new SolidBrush(Color.Gray); // neznano polje
 
                     g.FillRectangle(barva, pozicija);
+                    barva.Dispose();
                 }
             }
         }
@@ -310,7 +311,7 @@ namespace PotapljanjeLadjic {
                 if (konecIgre()) { //v primeru, da je ena izmed igralcev dosegel, da je potopil vsem 7 ladic, je igre konec in se prikaže novo pojavno okno kdo je zmagal.
                     novaIgra();
                 }
-                else {
+                else if (!IsDisposed) { // z No je okno zaprto, računalnik ne strelja več
                     naslednjaPoteza();
                 }
 
